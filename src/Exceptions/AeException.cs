@@ -5,7 +5,7 @@ namespace CapstoneProjectAEReader.Common.Exceptions
     
     /// <summary>
     /// Carries a numeric code from Constants.ExceptionCode together with an optional message and
-    /// inner exception, each held in its own private field.
+    /// inner exception, which are also handed to Exception as Message and InnerException.
     /// </summary>
     public class AeException : Exception
     {
@@ -22,14 +22,14 @@ namespace CapstoneProjectAEReader.Common.Exceptions
             _code = errCode;
         }
 
-        public AeException(int errCode, string message)
+        public AeException(int errCode, string message) : base(message)
         {
             _code = errCode;
             _message = message;
 
         }
 
-        public AeException(int errCode, string message, Exception innerException)
+        public AeException(int errCode, string message, Exception innerException) : base(message, innerException)
         {
             _code = errCode;
             _message = message;
