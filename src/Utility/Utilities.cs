@@ -40,7 +40,7 @@ namespace CapstoneProjectAEReader.Common.Utility
                     // Attributes are read by position, not by name: the first gives the key and
                     // the second the value, both trimmed. A node with fewer than two attributes
                     // throws.
-                    if (!dictComponents.ContainsKey(node.Attributes[0].Value))
+                    if (!dictComponents.ContainsKey(node.Attributes[0].Value.Trim()))
                     {
                         dictComponents.Add(node.Attributes[0].Value.Trim(), node.Attributes[1].Value.Trim());
                     }
