@@ -14,6 +14,7 @@ namespace CapstoneProjectAEReader.Common.Utility
     public static class Utilities
     {
         private const string FileNotFound = "fileNotFound";
+        private static readonly Random SharedRandom = new Random();
 
         /// <summary>
         /// Load XML data of the given file to create UI Element based on it
@@ -88,7 +89,7 @@ namespace CapstoneProjectAEReader.Common.Utility
         {
             // Five characters drawn from AllowedChars give 50^5 = 312,500,000 possible names.
             var stringChars = new char[5];
-            var random = new Random();
+            var random = SharedRandom;
 
             for (int i = 0; i < 5; i++)
             {
