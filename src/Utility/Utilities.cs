@@ -62,10 +62,8 @@ namespace CapstoneProjectAEReader.Common.Utility
         /// </summary>
         public static object GetReadingController(Type baseType, object[] param)
         {
-            var funit = new object();
             var controller = baseType.GetConstructor(new[] { typeof(string) });
-            funit = controller.Invoke(new object[] { param[0] });
-            return funit;
+            return controller.Invoke(new object[] { param[0] });
         }
         public static bool CheckFileExist(string fileName)
         {
