@@ -87,11 +87,10 @@ namespace CapstoneProjectAEReader.Common.Utility
         {
             // Five characters drawn from AllowedChars give 50^5 = 312,500,000 possible names.
             var stringChars = new char[5];
-            var random = SharedRandom;
 
             for (int i = 0; i < 5; i++)
             {
-                stringChars[i] = Constants.AllowedChars[random.Next(0, Constants.AllowedChars.Length)];
+                stringChars[i] = Constants.AllowedChars[SharedRandom.Next(0, Constants.AllowedChars.Length)];
             }
             return new String(stringChars);
         }
